@@ -17,7 +17,7 @@ class JanelaExtra : Form
     {
         Text = "Lenda do Campinho";
         // If the icon cannot be extracted, the form keeps its default icon.
-        try { Icon = Icon.ExtractAssociatedIcon(System.Windows.Forms.Application.ExecutablePath); } catch { }
+        try { Icon = Icon.ExtractAssociatedIcon(Application.ExecutablePath); } catch { }
         StartPosition = FormStartPosition.CenterParent;
 
         // Janela "de diálogo" do site (de login, cadastro, recibos) costuma indicar um tamanho.
@@ -26,7 +26,7 @@ class JanelaExtra : Form
         // A missing size, or a width or height of 200 or less, falls back to 1000×720 per axis;
         // for example, a request for 150×500 gives 1000×500.
         int alt  = (f != null && f.HasSize && f.Height > 200) ? (int)f.Height : 720;
-        ClientSize = new System.Drawing.Size(larg, alt);
+        ClientSize = new Size(larg, alt);
 
         Web = new WebView2 { Dock = DockStyle.Fill };
         Controls.Add(Web);
